@@ -1,6 +1,6 @@
 using UnityEngine;
 
-// axid direction
+// axis direction
 public enum Direction {X, Y, Z, XY, YZ, XZ, XYZ};
 
 // transform property
