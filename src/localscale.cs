@@ -8,7 +8,7 @@ public class localscale : MonoBehaviour {
 		float worldScreenHeight = Camera.main.orthographicSize * 2.0f;
 		// Orthographic size 5 on a 1920x1080 screen gives height 10 and width about 17.78 world
 		// units.
-		float worldScreenWidth = Camera.main.orthographicSize * 2.0f * Screen.width / Screen.height;
+		float worldScreenWidth = worldScreenHeight * Screen.width / Screen.height;
 
 		Sprite sprite = spriteRenderer.sprite;
 		float spriteWidth = sprite.textureRect.width / sprite.pixelsPerUnit;
